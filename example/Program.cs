@@ -1,5 +1,4 @@
-// The start: plays Unity's part for the level scene, then for the main menu.
-// Arguments: [level index] [truck] [button ...]
+// The start: plays Unity's part. Arguments: [level index] [truck] [button ...]
 using System;
 using System.Linq;
 using System.Threading;
@@ -9,12 +8,8 @@ using UnityEngine.UI;
 if (args.Length > 0) GlobalScripts.CurrLevelIndex = int.Parse(args[0]);
 if (args.Length > 1) PlayerPrefs.SetInt("SelectedHorse", int.Parse(args[1]));
 
-GameObject[] Make(string name, int count) => Enumerable.Range(0, count).Select(i =>
-{
-    GameObject made = new GameObject(name + i);
-    made.transform.position = new Vector3(i * 10, 0, 5);
-    return made;
-}).ToArray();
+GameObject[] Make(string name, int count) => Enumerable.Range(0, count)
+    .Select(i => new GameObject(name + i) { transform = { position = new Vector3(i * 10, 0, 5) } }).ToArray();
 
 ObjectiveHandler objectives = new GameObject("Objectives").AddComponent<ObjectiveHandler>();
 objectives.Enemies = 3;
@@ -26,18 +21,17 @@ level.cars = Make("Truck", 5);
 level.Rcc_Camera = rccCamera.gameObject;
 level.textStatment = new GameObject("Statement").AddComponent<Text>();
 level.texttarget = new GameObject("Target").AddComponent<Text>();
-GameObject[] scene = { objectives.gameObject, rccCamera.gameObject, level.gameObject };
 
 void Frame(string message)
 {
-    foreach (GameObject o in scene) o.SendMessage(message);
+    foreach (MonoBehaviour script in new MonoBehaviour[] { objectives, rccCamera, level }) script.gameObject.SendMessage(message);
 }
 
 Frame("Awake");
 Frame("Start");
 Console.WriteLine("Level loaded: " + level.selectedlevel.name);
 Console.WriteLine(level.selectedcar == null ? "No truck spawned" : "Truck spawned: " + level.selectedcar.name + " at " + level.selectedcar.transform.position);
-Console.WriteLine("Camera follows: " + (rccCamera.playerCar == null ? "nothing" : rccCamera.playerCar.name));
+Console.WriteLine("Camera follows: " + (rccCamera.playerCar?.name ?? "nothing"));
 Console.WriteLine("Instructions: " + level.textStatment.text);
 Frame("Update");
 Console.WriteLine("Objectives: " + level.texttarget.text);
@@ -45,23 +39,19 @@ objectives.Enemies--;
 Frame("Update");
 Console.WriteLine("Objectives: " + level.texttarget.text);
 
-GameObject menuObject = new GameObject("MainMenu");
-menuObject.AddComponent<AudioSource>();
-MainMenuEW07 menu = menuObject.AddComponent<MainMenuEW07>();
+MainMenuEW07 menu = new GameObject("MainMenu").AddComponent<MainMenuEW07>();
+menu.gameObject.AddComponent<AudioSource>();
 menu.buttonSound = new AudioClip { name = "ButtonClick" };
-menu.dialogexit = new GameObject("dialogexit");
-menu.play = new GameObject("play");
+GameObject[] shown = { menu.dialogexit = new GameObject("dialogexit"), menu.play = new GameObject("play"), menu.feedback = new GameObject("feedback"), menu.exitbt = new GameObject("exitbt") };
 menu.ContinueBtn = new GameObject("ContinueBtn");
-menu.feedback = new GameObject("feedback");
-menu.exitbt = new GameObject("exitbt");
 menu.playerobj1 = new GameObject("playerobj1");
 menu.dialogexit.SetActive(false);
-menuObject.SendMessage("Awake");
-menuObject.SendMessage("Start");
+menu.gameObject.SendMessage("Awake");
+menu.gameObject.SendMessage("Start");
 foreach (string button in args.Skip(2))
 {
     Console.WriteLine("Press " + button);
-    menuObject.SendMessage(button);
+    menu.gameObject.SendMessage(button);
     while (menu.IsInvoking()) Thread.Sleep(10);
-    Console.WriteLine(string.Join(", ", new[] { menu.dialogexit, menu.play, menu.feedback, menu.exitbt }.Select(o => o.name + (o.activeSelf ? " shown" : " hidden"))));
+    Console.WriteLine(string.Join(", ", shown.Select(o => o.name + (o.activeSelf ? " shown" : " hidden"))));
 }

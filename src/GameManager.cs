@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// The level's game manager; LevelManger holds a field of it.
-/// </summary>
 public class GameManager : MonoBehaviour
 {
 }

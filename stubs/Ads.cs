@@ -5,7 +5,7 @@ public class AdLoadWarning
 {
     public static AdLoadWarning Instance = new AdLoadWarning();
 
-    public void CallAdWarning(AdsMainManagerController.AdType type) => Debug.Log("Ads: warning before the " + type + " ad");
+    public void CallAdWarning(AdsMainManagerController.AdType type) => Debug.Log("Ads: " + type + " ad warning");
 }
 
 public class AdsMainManagerController
@@ -14,7 +14,7 @@ public class AdsMainManagerController
 
     public static AdsMainManagerController instance = new AdsMainManagerController();
 
-    public void Load_Banner_Ad() => Debug.Log("Ads: banner ad loaded");
+    public void Load_Banner_Ad() => Debug.Log("Ads: banner loaded");
 }
 
 public class AdCallingHelper
