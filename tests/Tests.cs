@@ -72,6 +72,7 @@ public class MainMenuEW07Tests
 {
     readonly StringWriter log = new StringWriter();
     readonly MainMenuEW07 menu = new GameObject("Menu").AddComponent<MainMenuEW07>();
+    readonly GameObject[] shown;
 
     public MainMenuEW07Tests()
     {
@@ -80,8 +81,6 @@ public class MainMenuEW07Tests
         menu.buttonSound = new AudioClip { name = "Click" };
         shown = new[] { menu.dialogexit = new GameObject("dialogexit"), menu.play = new GameObject("play"), menu.feedback = new GameObject("feedback"), menu.exitbt = new GameObject("exitbt") };
     }
-
-    readonly GameObject[] shown;
 
     string Log => log.ToString();
 
