@@ -64,7 +64,7 @@ public class LevelManger : MonoBehaviour
         // One index picks both the level prefab and its start point, so Levels and startpos must
         // stay in matching order. Example: index 14 gives 4.
         remainder = GlobalScripts.CurrLevelIndex % 10;
-        selectedlevel = Instantiate(Levels[remainder]) as GameObject;
+        selectedlevel = Instantiate(Levels[remainder]);
 
 
       
@@ -73,23 +73,23 @@ public class LevelManger : MonoBehaviour
         if (PlayerPrefs.GetInt("SelectedHorse") == 0)
         {
 
-            selectedcar = Instantiate(cars[0], startpos[remainder].transform.position, startpos[remainder].transform.rotation) as GameObject;
+            selectedcar = Instantiate(cars[0], startpos[remainder].transform.position, startpos[remainder].transform.rotation);
         }
         else if (PlayerPrefs.GetInt("SelectedHorse") == 1)
         {
-            selectedcar = Instantiate(cars[1], startpos[remainder].transform.position, startpos[remainder].transform.rotation) as GameObject;
+            selectedcar = Instantiate(cars[1], startpos[remainder].transform.position, startpos[remainder].transform.rotation);
         }
         else if (PlayerPrefs.GetInt("SelectedHorse") == 2)
         {
-            selectedcar = Instantiate(cars[2], startpos[remainder].transform.position, startpos[remainder].transform.rotation) as GameObject;
+            selectedcar = Instantiate(cars[2], startpos[remainder].transform.position, startpos[remainder].transform.rotation);
         }
         else if (PlayerPrefs.GetInt("SelectedHorse") == 3)
         {
-            selectedcar = Instantiate(cars[3], startpos[remainder].transform.position, startpos[remainder].transform.rotation) as GameObject;
+            selectedcar = Instantiate(cars[3], startpos[remainder].transform.position, startpos[remainder].transform.rotation);
         }
         else if (PlayerPrefs.GetInt("SelectedHorse") == 4)
         {
-            selectedcar = Instantiate(cars[4], startpos[remainder].transform.position, startpos[remainder].transform.rotation) as GameObject;
+            selectedcar = Instantiate(cars[4], startpos[remainder].transform.position, startpos[remainder].transform.rotation);
         }
         // The camera follows the truck spawned above, so this must run after the spawn.
         Rcc_Camera.GetComponent<RCC_Camera>().SetPlayerCar(selectedcar);
